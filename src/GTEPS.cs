@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BSE.Windows.Forms;
-using QLib;
 
 namespace BrabeVel
 {

@@ -538,6 +538,12 @@ namespace BrabeVel
                     {
                         IOAppl_List.Add("GTDIS", "Digital Input Port Settings");
                         Cmd_List.Add("GTDIS", new GTDIS());
+
+                        IOAppl_List.Add("GTAIS", "Analog Input Port Settings");
+                        Cmd_List.Add("GTAIS", new GTAIS());
+
+                        IOAppl_List.Add("GTEPS", "External Power Supply Settings");
+                        Cmd_List.Add("GTEPS", new GTEPS());
                     }
                     //Other Settings
                     {
@@ -1848,7 +1854,7 @@ namespace BrabeVel
                         Executing_Command.Step = CommandStep.ReadHardwareVersion;
                         break;
                     case CommandStep.ReadHardwareVersion:
-                        Executing_Command.Step = CommandStep.ReadProtocolVersion;
+                        Program.hardware_version = this.Get_HardVer(Executing_Command.str_receive);
                         Executing_Command.Step = CommandStep.ReadProtocolVersion;
                         break;
                     case CommandStep.ReadProtocolVersion:

@@ -1,0 +1,8 @@
+namespace BrabeVel
+{
+    public enum Device_Type
+    {
+        GL320M,
+        OTHER
+    }
+}
