@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace BrabeVel
 {
-    static class Program
+    public static class Program
     {
         public static MainForm mainform;
 

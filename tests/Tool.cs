@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrabeVel;
+
+namespace BrabeVel.Tests
+{
+    /// <summary>
+    /// Runs the tool as Program.Main joins it, on one UI thread for the whole run, against the
+    /// device stand-in on a pseudo-terminal; the test drives it through its own controls.
+    /// </summary>
+    public class Tool : IDisposable
+    {
+        static SynchronizationContext ui;
+        public static readonly string Bin = Path.GetDirectoryName(typeof(Tool).Assembly.Location);
+
+        public MainForm main;
+        public string dir = Path.Combine(Path.GetTempPath(), "gl320m-" + Guid.NewGuid().ToString("N"));
+        public string port;
+        public string flash;
+        Process device;
+
+        static void Start_Ui()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                Trace("thread");
+                ui = new WindowsFormsSynchronizationContext();
+                Trace("ctx");
+                SynchronizationContext.SetSynchronizationContext(ui);
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+        }
+
+        public Tool()
+        {
+            if (ui == null) Start_Ui();
+            Directory.CreateDirectory(dir);
+            Environment.CurrentDirectory = dir;
+            port = Path.Combine(dir, "ttyGL");
+            flash = Path.Combine(dir, "flash.bin");
+            Program.password = "gl320m";
+            Program.portname = "";
+            Program.isAutoSaveLog = false;
+            Program.firmware_version = Program.hardware_version = Program.protocol_version = Program.device_imei = "N/A";
+        }
+
+        public static T Ui<T>(Func<T> f)
+        {
+            Trace("ui");
+            T result = default(T);
+            ui.Send(_ => result = f(), null);
+            return result;
+        }
+
+        /// <summary>
+        /// Posts an action to the UI thread without waiting, as a click may open a modal dialog.
+        /// </summary>
+        public static void Ui(Action a)
+        {
+            Trace("uia");
+            ui.Post(_ => a(), null);
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        public static void Trace(string s) { File.AppendAllText("/tmp/trace.log", DateTime.Now.ToString("HH:mm:ss.fff ") + s + "\n"); }
+        public static void Wait(Func<bool> done, int seconds = 20)
+        {
+            Trace("wait " + new StackTrace().GetFrame(1).GetMethod().Name);
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!Ui(done))
+            {
+                if (DateTime.Now > until) throw new TimeoutException();
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// Starts the stand-in with its link in this test's folder.
+        /// </summary>
+        public void Start_Device(string cfg = null, string option = "")
+        {
+            Trace("device");
+            cfg = cfg ?? Path.Combine(Bin, "GL320M.cfg");
+            device = Process.Start(new ProcessStartInfo("socat", string.Format("-d -d pty,link={0},raw,echo=0 \"EXEC:mono {1} {2} --flash {3} {4}\"",
+                port, Path.Combine(Bin, "Device.exe"), cfg, flash, option)) { UseShellExecute = false, RedirectStandardError = true });
+            device.ErrorDataReceived += (s, e) => Trace("socat: " + e.Data); device.BeginErrorReadLine();
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (Directory.GetFileSystemEntries(dir, "ttyGL").Length == 0 && DateTime.Now < until) Thread.Sleep(50);
+            Thread.Sleep(300);
+        }
+
+        public T Form<T>() where T : Form
+        {
+            T found = null;
+            Wait(() => { foreach (Form f in Application.OpenForms) if (f is T) found = (T)f; return found != null; });
+            return found;
+        }
+
+        /// <summary>
+        /// Starts the main window; its Shown opens the COM Wizard, which is returned.
+        /// </summary>
+        public COMWizard Start()
+        {
+            Ui(() =>
+            {
+                Trace("in");
+                Program.mainform = main = new MainForm();
+                Trace("made");
+                Program.Start_DataReceived();
+                main.Show();
+                Trace("shown");
+            });
+            return Form<COMWizard>();
+        }
+
+        /// <summary>
+        /// Types this test's port into the wizard and tries to connect.
+        /// </summary>
+        public void Try_Connect(COMWizard wizard)
+        {
+            Ui(() =>
+            {
+                ComboBox com = Get<ComboBox>(wizard, "CB_COM_COMWIZARD");
+                com.Items.Add(port);
+                com.SelectedItem = port;
+                Get<Button>(wizard, "BTN_TRY_COMWIZARD").PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Connects with the wizard (job 1) and waits for the Welcome page.
+        /// </summary>
+        public COMWizard Connect()
+        {
+            Start_Device();
+            COMWizard wizard = Start();
+            Try_Connect(wizard);
+            try { Wait(() => Get<Button>(wizard, "BTN_OK_COMWIZARD").Visible); }
+            catch { try { var sp = new System.IO.Ports.SerialPort(port); sp.Open(); Trace("opened"); sp.Close(); } catch (Exception e) { Trace(e.ToString() + " " + Environment.GetEnvironmentVariable("LD_PRELOAD")); }
+              Trace(Ui(() => { string r = ""; foreach (Form f in Application.OpenForms) r += f.GetType().Name + ":" + f.Text + "|" + string.Join("/", f.Controls.Cast<Control>().Select(c => c.Text)) + "\n"; foreach (ListViewItem i in Get<ListView>(wizard, "LV_INFO_COMWIZARD").Items) r += i.Text + "=" + i.SubItems[1].Text + "\n"; return r; })); throw; }
+            Ui(() => Get<Button>(wizard, "BTN_OK_COMWIZARD").PerformClick());
+            Wait(() => Get<Panel>(main, "PL_TEXTSENDREAD_MAINFORM").Visible);
+            return wizard;
+        }
+
+        /// <summary>
+        /// The GL320M pages without a device: the wizard's Goto Default.
+        /// </summary>
+        public void Default()
+        {
+            COMWizard wizard = Start();
+            Ui(() => Call(wizard, "BTN_GOTODEFAULT_COMWIZARD_Click", null, EventArgs.Empty));
+            Wait(() => Get<Panel>(main, "PL_TEXTSENDREAD_MAINFORM").Visible);
+        }
+
+        public Dictionary<string, Tracker_UC.UC> Pages
+        {
+            get { return Get<Dictionary<string, Tracker_UC.UC>>(main, "Cmd_List"); }
+        }
+
+        public T Page<T>(string key) where T : Tracker_UC.UC
+        {
+            return (T)Pages[key];
+        }
+
+        /// <summary>
+        /// Clicks the page's link in the navigation.
+        /// </summary>
+        public void Open_Page(string key)
+        {
+            Ui(() =>
+            {
+                foreach (Control panel in Get<Control>(main, "xPanderPanelList1").Controls)
+                    foreach (Control link in panel.Controls[0].Controls)
+                        if (key.Equals(link.Tag))
+                            Call(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(((LinkLabel)link).Links[0]));
+            });
+        }
+
+        public string Send_Box()
+        {
+            return Ui(() => Get<TextBox>(main, "TB_SEND_MAINFORM").Text);
+        }
+
+        public void Click(string name)
+        {
+            Ui(() =>
+            {
+                object item = Get<object>(main, name);
+                if (item is Button) ((Button)item).PerformClick();
+                else ((ToolStripItem)item).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Waits for the tool's message box, closes it and returns its text.
+        /// </summary>
+        public string Message(int seconds = 30)
+        {
+            NewMessageBox box = null;
+            Wait(() => { foreach (Form f in Application.OpenForms) if (f is NewMessageBox) box = (NewMessageBox)f; return box != null; }, seconds);
+            return Ui(() => { string text = Get<Label>(box, "LB_MESSAGE_NEWMESSAGEBOX").Text; box.Close(); return text; });
+        }
+
+        /// <summary>
+        /// Fills the file dialog that the tool opens with this path and confirms it.
+        /// </summary>
+        public void File_Dialog(string path)
+        {
+            Form dialog = null;
+            Wait(() => { foreach (Form f in Application.OpenForms) if (f.GetType().Name == "DialogForm" && f.Visible) dialog = f; return dialog != null; });
+            Ui(() =>
+            {
+                foreach (Control c in All(dialog))
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
+                foreach (Control c in All(dialog))
+                    if (c is Button && (c.Text == "Save" || c.Text == "Open")) ((Button)c).PerformClick();
+            });
+        }
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in All(c)) yield return child;
+            }
+        }
+
+        public void Dispose()
+        {
+            Ui(() =>
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    if (f != null && !f.IsDisposed) f.Close();
+                if (main != null && !main.IsDisposed) main.Dispose();
+                return true;
+            });
+            if (device != null && !device.HasExited)
+            {
+                device.Kill();
+                device.WaitForExit();
+            }
+            Environment.CurrentDirectory = Bin;
+        }
+    }
+}
