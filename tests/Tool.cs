@@ -17,6 +17,7 @@ namespace BrabeVel.Tests
     public class Tool : IDisposable
     {
         static SynchronizationContext ui;
+        static Exception failure;
         public static readonly string Bin = Path.GetDirectoryName(typeof(Tool).Assembly.Location);
 
         public MainForm main;
@@ -30,9 +31,7 @@ namespace BrabeVel.Tests
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread thread = new Thread(() =>
             {
-                Trace("thread");
                 ui = new WindowsFormsSynchronizationContext();
-                Trace("ctx");
                 SynchronizationContext.SetSynchronizationContext(ui);
                 ready.Set();
                 Application.Run();
@@ -58,19 +57,26 @@ namespace BrabeVel.Tests
 
         public static T Ui<T>(Func<T> f)
         {
-            Trace("ui");
             T result = default(T);
-            ui.Send(_ => result = f(), null);
+            Exception error = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            ui.Post(_ => { try { result = f(); } catch (Exception e) { error = e; } done.Set(); }, null);
+            if (!done.WaitOne(60000)) throw new TimeoutException("The UI thread does not answer");
+            error = error ?? failure;
+            failure = null;
+            if (error != null) throw new TargetInvocationException(error);
             return result;
         }
 
         /// <summary>
-        /// Posts an action to the UI thread without waiting, as a click may open a modal dialog.
+        /// Posts an action to the UI thread and waits for it to start, not to end, as a click may
+        /// open a modal dialog.
         /// </summary>
         public static void Ui(Action a)
         {
-            Trace("uia");
-            ui.Post(_ => a(), null);
+            ManualResetEvent started = new ManualResetEvent(false);
+            ui.Post(_ => { started.Set(); try { a(); } catch (Exception e) { failure = e; } }, null);
+            started.WaitOne();
         }
 
         public static T Get<T>(object o, string name)
@@ -83,10 +89,8 @@ namespace BrabeVel.Tests
             return o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(o, args);
         }
 
-        public static void Trace(string s) { File.AppendAllText("/tmp/trace.log", DateTime.Now.ToString("HH:mm:ss.fff ") + s + "\n"); }
         public static void Wait(Func<bool> done, int seconds = 20)
         {
-            Trace("wait " + new StackTrace().GetFrame(1).GetMethod().Name);
             DateTime until = DateTime.Now.AddSeconds(seconds);
             while (!Ui(done))
             {
@@ -100,20 +104,18 @@ namespace BrabeVel.Tests
         /// </summary>
         public void Start_Device(string cfg = null, string option = "")
         {
-            Trace("device");
             cfg = cfg ?? Path.Combine(Bin, "GL320M.cfg");
-            device = Process.Start(new ProcessStartInfo("socat", string.Format("-d -d pty,link={0},raw,echo=0 \"EXEC:mono {1} {2} --flash {3} {4}\"",
-                port, Path.Combine(Bin, "Device.exe"), cfg, flash, option)) { UseShellExecute = false, RedirectStandardError = true });
-            device.ErrorDataReceived += (s, e) => Trace("socat: " + e.Data); device.BeginErrorReadLine();
+            device = Process.Start(new ProcessStartInfo("socat", string.Format("pty,link={0},raw,echo=0 \"EXEC:mono {1} {2} --flash {3} {4}\"",
+                port, Path.Combine(Bin, "Device.exe"), cfg, flash, option)) { UseShellExecute = false });
             DateTime until = DateTime.Now.AddSeconds(10);
             while (Directory.GetFileSystemEntries(dir, "ttyGL").Length == 0 && DateTime.Now < until) Thread.Sleep(50);
             Thread.Sleep(300);
         }
 
-        public T Form<T>() where T : Form
+        public T Form<T>(Func<T, bool> which = null) where T : Form
         {
             T found = null;
-            Wait(() => { foreach (Form f in Application.OpenForms) if (f is T) found = (T)f; return found != null; });
+            Wait(() => { foreach (Form f in Application.OpenForms) if (f is T && (which == null || which((T)f))) found = (T)f; return found != null; });
             return found;
         }
 
@@ -124,12 +126,9 @@ namespace BrabeVel.Tests
         {
             Ui(() =>
             {
-                Trace("in");
                 Program.mainform = main = new MainForm();
-                Trace("made");
                 Program.Start_DataReceived();
                 main.Show();
-                Trace("shown");
             });
             return Form<COMWizard>();
         }
@@ -151,14 +150,13 @@ namespace BrabeVel.Tests
         /// <summary>
         /// Connects with the wizard (job 1) and waits for the Welcome page.
         /// </summary>
-        public COMWizard Connect()
+        public COMWizard Connect(string password = "gl320m")
         {
             Start_Device();
             COMWizard wizard = Start();
+            Ui(() => Get<TextBox>(wizard, "TB_PASSWORD_COMWIZARD").Text = password);
             Try_Connect(wizard);
-            try { Wait(() => Get<Button>(wizard, "BTN_OK_COMWIZARD").Visible); }
-            catch { try { var sp = new System.IO.Ports.SerialPort(port); sp.Open(); Trace("opened"); sp.Close(); } catch (Exception e) { Trace(e.ToString() + " " + Environment.GetEnvironmentVariable("LD_PRELOAD")); }
-              Trace(Ui(() => { string r = ""; foreach (Form f in Application.OpenForms) r += f.GetType().Name + ":" + f.Text + "|" + string.Join("/", f.Controls.Cast<Control>().Select(c => c.Text)) + "\n"; foreach (ListViewItem i in Get<ListView>(wizard, "LV_INFO_COMWIZARD").Items) r += i.Text + "=" + i.SubItems[1].Text + "\n"; return r; })); throw; }
+            Wait(() => Get<Button>(wizard, "BTN_OK_COMWIZARD").Visible);
             Ui(() => Get<Button>(wizard, "BTN_OK_COMWIZARD").PerformClick());
             Wait(() => Get<Panel>(main, "PL_TEXTSENDREAD_MAINFORM").Visible);
             return wizard;

@@ -4,6 +4,8 @@
 //
 //   mono Device.exe <GL320M.cfg> [--flash <file>] [--silent]
 //
+// Asleep, it answers no "AT+" command but AT+ESLP=0; the history (AT@HSTCMD) is answered in
+// any state, as the tool asks for it without waking the device.
 // GL320M.cfg holds one "AT+GT..." line a command, taken at start as if the tool had sent it.
 // --flash names the file where the boot loader writes the packets it takes; --silent answers
 // nothing.
@@ -29,7 +31,7 @@ namespace Device
         static bool asleep = true;
         static string password = "gl320m";
         static SortedDictionary<string, SortedDictionary<string, string>> stored = new SortedDictionary<string, SortedDictionary<string, string>>();
-        static List<string>[] history = new List<string>[] { null, new List<string>(), new List<string>() };
+        static List<string[]>[] history = new List<string[]>[] { null, new List<string[]>(), new List<string[]>() };
         static string flash_file = null;
 
         static void Main(string[] args)
@@ -79,7 +81,7 @@ namespace Device
                     if (end < 0) break;
                     string line = Encoding.ASCII.GetString(buffer.GetRange(0, end).ToArray());
                     buffer.RemoveRange(0, end + 2);
-                    if (asleep && line != "AT+ESLP=0") continue;
+                    if (asleep && line.StartsWith("AT+") && line != "AT+ESLP=0") continue;
                     List<string> answer = Handle(line);
                     answer.Insert(0, line);
                     Send(Encoding.ASCII.GetBytes(string.Join("\r\n", answer.ToArray()) + "\r\n"));
@@ -193,10 +195,10 @@ namespace Device
             {
                 string[] fields = line.Substring(10).Split(',');
                 if (fields[0] != password) return Password_Error(answer);
-                List<string> records = history[int.Parse(fields[1])];
+                List<string[]> records = history[int.Parse(fields[1])];
                 for (int i = 0; i < records.Count; i++)
                 {
-                    answer.Add(string.Format("+HSTCMD:{0},{1},{2},{3},8,{4},{5}", ProtocolVersion, IMEI, DeviceName, records[i], i + 1));
+                    answer.Add(string.Format("+HSTCMD:{0},{1},{2},{3},8,{4},{5}", ProtocolVersion, IMEI, DeviceName, records[i][0], records[i][1], i + 1));
                 }
             }
             else if (line.StartsWith("AT+GT") && line.Length > 8 && line[8] == '?')
@@ -218,14 +220,14 @@ namespace Device
                 string name = line.Substring(3, 5);
                 string[] fields = line.Substring(9).Split(new char[] { ',' }, 2);
                 if (fields[0] != password || fields.Length < 2) return Password_Error(answer);
-                string time = DateTime.UtcNow.ToString("yyyyMMddHHmmss") + ",";
+                string[] record = new string[] { DateTime.UtcNow.ToString("yyyyMMddHHmmss"), line };
                 if (name == "GTRTO")
                 {
-                    history[2].Add(time + line);
+                    history[2].Add(record);
                 }
                 else
                 {
-                    history[1].Add(time + line);
+                    history[1].Add(record);
                     if (!stored.ContainsKey(name)) stored[name] = new SortedDictionary<string, string>();
                     stored[name][name == "GTAPN" ? fields[1].Split(',')[0] : ""] = fields[1];
                     string new_password = fields[1].Split(',')[0];

@@ -1,0 +1,7 @@
+#!/bin/bash
+# Builds the tool, the device stand-in and the tests, then runs the tests under Xvfb: Mono with
+# backslash paths allowed and the pty preload that lets SerialPort open the stand-in's port.
+set -e
+cd "$(dirname "$0")"
+cc -shared -fPIC -o stubs/device/ptyserial.so stubs/device/ptyserial.c -ldl
+LD_PRELOAD=$PWD/stubs/device/ptyserial.so MONO_IOMAP=all xvfb-run -a dotnet test tests "$@"
