@@ -152,7 +152,7 @@ namespace BrabeVel.Tests
         /// </summary>
         public COMWizard Connect(string password = "gl320m")
         {
-            Start_Device();
+            if (device == null) Start_Device();
             COMWizard wizard = Start();
             Ui(() => Get<TextBox>(wizard, "TB_PASSWORD_COMWIZARD").Text = password);
             Try_Connect(wizard);
@@ -218,7 +218,9 @@ namespace BrabeVel.Tests
         {
             NewMessageBox box = null;
             Wait(() => { foreach (Form f in Application.OpenForms) if (f is NewMessageBox) box = (NewMessageBox)f; return box != null; }, seconds);
-            return Ui(() => { string text = Get<Label>(box, "LB_MESSAGE_NEWMESSAGEBOX").Text; box.Close(); return text; });
+            string text = Ui(() => { string t = Get<Label>(box, "LB_MESSAGE_NEWMESSAGEBOX").Text; box.Close(); return t; });
+            Wait(() => !box.Modal);
+            return text;
         }
 
         /// <summary>

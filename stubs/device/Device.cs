@@ -2,13 +2,13 @@
 // pseudo-terminal. It reads the tool's bytes on standard input and answers on standard output,
 // from what the tool sent and what it has stored. It is not the device's firmware.
 //
-//   mono Device.exe <GL320M.cfg> [--flash <file>] [--silent]
+//   mono Device.exe <GL320M.cfg> [--flash <file>] [--mute <prefix>]
 //
 // Asleep, it answers no "AT+" command but AT+ESLP=0; the history (AT@HSTCMD) is answered in
 // any state, as the tool asks for it without waking the device.
 // GL320M.cfg holds one "AT+GT..." line a command, taken at start as if the tool had sent it.
-// --flash names the file where the boot loader writes the packets it takes; --silent answers
-// nothing.
+// --flash names the file where the boot loader writes the packets it takes; --mute leaves the lines
+// that start with its prefix unanswered ("AT" answers nothing).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -36,11 +36,11 @@ namespace Device
 
         static void Main(string[] args)
         {
-            bool silent = false;
+            string mute = null;
             for (int i = 1; i < args.Length; i++)
             {
                 if (args[i] == "--flash") flash_file = args[++i];
-                if (args[i] == "--silent") silent = true;
+                if (args[i] == "--mute") mute = args[++i];
             }
             foreach (string line in File.ReadAllLines(args[0]))
             {
@@ -67,7 +67,6 @@ namespace Device
             bool bootloader = false;
             foreach (byte[] data in chunks.GetConsumingEnumerable())
             {
-                if (silent) continue;
                 buffer.AddRange(data);
                 while (true)
                 {
@@ -81,7 +80,7 @@ namespace Device
                     if (end < 0) break;
                     string line = Encoding.ASCII.GetString(buffer.GetRange(0, end).ToArray());
                     buffer.RemoveRange(0, end + 2);
-                    if (asleep && line.StartsWith("AT+") && line != "AT+ESLP=0") continue;
+                    if ((asleep && line.StartsWith("AT+") && line != "AT+ESLP=0") || (mute != null && line.StartsWith(mute))) continue;
                     List<string> answer = Handle(line);
                     answer.Insert(0, line);
                     Send(Encoding.ASCII.GetBytes(string.Join("\r\n", answer.ToArray()) + "\r\n"));
