@@ -113,8 +113,7 @@ namespace BrabeVel.Tests
                     Tool.Get<CheckBox>(option, "CHECK_AUTOSAVELOG_OPTION").Checked = true;
                     Tool.Get<Button>(option, "BTN_OK_OPTION").PerformClick();
                 });
-                Tool.Wait(() => Application.OpenForms.OfType<Option>().Count() == 0);
-                Assert.Contains("AutoSaveLog=1", File.ReadAllLines(Path.Combine(tool.dir, "Config.ini")));
+                Tool.Wait(() => File.ReadAllLines(Path.Combine(tool.dir, "Config.ini")).Contains("AutoSaveLog=1"));
                 tool.Open_Page("GTBSI");
                 tool.Click("BTN_READ_MAINFORM");
                 tool.Message();
