@@ -122,6 +122,18 @@ namespace BrabeVel.Tests
         }
 
         [Fact]
+        public void Config_ini_gives_the_password_and_the_auto_save_choice_at_start()
+        {
+            using (Tool tool = new Tool())
+            {
+                File.WriteAllLines(Path.Combine(tool.dir, "Config.ini"), new[] { "[Setting]", "Password=secret", "AutoSaveLog=1" });
+                COMWizard wizard = tool.Start();
+                Assert.Equal("secret", Tool.Ui(() => Tool.Get<TextBox>(wizard, "TB_PASSWORD_COMWIZARD").Text));
+                Assert.True(Program.isAutoSaveLog);
+            }
+        }
+
+        [Fact]
         public void About_shows_the_tool_name()
         {
             using (Tool tool = new Tool())
