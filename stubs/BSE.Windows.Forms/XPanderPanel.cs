@@ -103,7 +103,10 @@ namespace BSE.Windows.Forms
             {
                 e.Graphics.FillRectangle(brush, caption);
             }
-            TextRenderer.DrawText(e.Graphics, Text, new Font(Font, FontStyle.Bold), caption, Color.Navy, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            using (Font bold = new Font(Font, FontStyle.Bold))
+            {
+                TextRenderer.DrawText(e.Graphics, Text, bold, caption, Color.Navy, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+            }
         }
     }
 }
