@@ -48,6 +48,33 @@ namespace BrabeVel.Tests
         }
 
         [Fact]
+        public void After_Goto_Default_a_command_takes_the_hardware_version_that_Save_writes()
+        {
+            using (Tool tool = new Tool())
+            {
+                tool.Start_Device();
+                COMWizard wizard = tool.Start();
+                Tool.Ui(() =>
+                {
+                    ComboBox com = Tool.Get<ComboBox>(wizard, "CB_COM_COMWIZARD");
+                    com.Items.Add(tool.port);
+                    com.SelectedItem = tool.port;
+                    Tool.Get<Button>(wizard, "BTN_GOTODEFAULT_COMWIZARD").PerformClick();
+                });
+                Tool.Wait(() => Tool.Get<Panel>(tool.main, "PL_TEXTSENDREAD_MAINFORM").Visible);
+                tool.Click("TSMI_CONNECT_MAINFORM");
+                tool.Open_Page("GTBSI");
+                tool.Click("BTN_READ_MAINFORM");
+                Assert.Equal("Succeed to read GTBSI", tool.Message());
+                string file = Path.Combine(tool.dir, "versions.GL320M");
+                tool.Click("TSMI_SAVE_MAINFORM");
+                tool.File_Dialog(file);
+                tool.Message();
+                Assert.Equal(new[] { "Firmware Version: GL320M_R0101", "Hardware Version: GL320M_H0102", "Protocol Version: 320101" }, File.ReadAllLines(file).Skip(2).Take(3));
+            }
+        }
+
+        [Fact]
         public void Send_stores_the_text_shown()
         {
             using (Tool tool = new Tool())
