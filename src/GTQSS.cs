@@ -31,7 +31,7 @@ namespace BrabeVel
             NUD_BACKPORT_GTQSS = Add_Number("Backup Server Port", 0, 65535, 0);
             TB_SMSGATEWAY_GTQSS = Add_Text("SMS Gateway", "");
             NUD_HEARTBEAT_GTQSS = Add_Number("Heartbeat Interval (minutes)", 0, 360, 0);
-            CB_SACKENABLE_GTQSS = Add_Choice("SACK Enable", "0: Disable", "1: Enable");
+            CB_SACKENABLE_GTQSS = Add_Choice("SACK Enable", GTSRI.SACKENABLES);
             Add_Reserved(4);
             notify = true;
             Build();
