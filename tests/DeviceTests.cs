@@ -54,13 +54,7 @@ namespace BrabeVel.Tests
             {
                 tool.Start_Device();
                 COMWizard wizard = tool.Start();
-                Tool.Ui(() =>
-                {
-                    ComboBox com = Tool.Get<ComboBox>(wizard, "CB_COM_COMWIZARD");
-                    com.Items.Add(tool.port);
-                    com.SelectedItem = tool.port;
-                    Tool.Get<Button>(wizard, "BTN_GOTODEFAULT_COMWIZARD").PerformClick();
-                });
+                tool.Select_Port(wizard, "BTN_GOTODEFAULT_COMWIZARD");
                 Tool.Wait(() => Tool.Get<Panel>(tool.main, "PL_TEXTSENDREAD_MAINFORM").Visible);
                 tool.Click("TSMI_CONNECT_MAINFORM");
                 tool.Open_Page("GTBSI");

@@ -134,17 +134,22 @@ namespace BrabeVel.Tests
         }
 
         /// <summary>
-        /// Types this test's port into the wizard and tries to connect.
+        /// Types this test's port into the wizard and clicks one of its buttons.
         /// </summary>
-        public void Try_Connect(COMWizard wizard)
+        public void Select_Port(COMWizard wizard, string button)
         {
             Ui(() =>
             {
                 ComboBox com = Get<ComboBox>(wizard, "CB_COM_COMWIZARD");
                 com.Items.Add(port);
                 com.SelectedItem = port;
-                Get<Button>(wizard, "BTN_TRY_COMWIZARD").PerformClick();
+                Get<Button>(wizard, button).PerformClick();
             });
+        }
+
+        public void Try_Connect(COMWizard wizard)
+        {
+            Select_Port(wizard, "BTN_TRY_COMWIZARD");
         }
 
         /// <summary>
