@@ -69,7 +69,7 @@ namespace BrabeVel.Tests
         }
 
         [Fact]
-        public void Send_stores_the_text_shown()
+        public void Send_stores_the_text_shown_and_Read_All_keeps_it_on_GTBSI_and_GTQSS()
         {
             using (Tool tool = new Tool())
             {
@@ -80,9 +80,10 @@ namespace BrabeVel.Tests
                 tool.Click("BTN_SEND_MAINFORM");
                 Assert.Equal("Succeed to write GTBSI", tool.Message());
                 Tool.Ui(() => tool.Page<GTBSI>("GTBSI").TB_APN_GTBSI.Text = "other");
-                tool.Click("BTN_READ_MAINFORM");
-                Assert.Equal("Succeed to read GTBSI", tool.Message());
-                Assert.Equal(sent, tool.Send_Box());
+                tool.Click("TSMI_READALL_MAINFORM");
+                Assert.Equal("Succeed to read All Commands", tool.Message(60));
+                Assert.Equal(sent, Tool.Ui(() => tool.Page<GTBSI>("GTBSI").Command_Context));
+                Assert.Equal("internet", Tool.Ui(() => tool.Page<GTQSS>("GTQSS").TB_APN_GTQSS.Text));
             }
         }
 

@@ -268,6 +268,7 @@ namespace BrabeVel.Tests
                 device.WaitForExit();
             }
             Environment.CurrentDirectory = Bin;
+            Directory.Delete(dir, true);
         }
     }
 }

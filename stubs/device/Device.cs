@@ -33,6 +33,10 @@ namespace Device
         static SortedDictionary<string, SortedDictionary<string, string>> stored = new SortedDictionary<string, SortedDictionary<string, string>>();
         static List<string[]>[] history = new List<string[]>[] { null, new List<string[]>(), new List<string[]>() };
         static string flash_file = null;
+        // A tracker holds one set of bearer and server settings: GTQSS field i (counted after the
+        // password, from 0) is field shared_field[i] of GTBSI or GTSRI, as shared_name[i] says.
+        static string[] shared_name = { "GTBSI", "GTBSI", "GTBSI", "GTSRI", "GTSRI", "GTSRI", "GTSRI", "GTSRI", "GTSRI", "GTSRI", "GTSRI", "GTSRI" };
+        static int[] shared_field = { 0, 1, 2, 0, 2, 3, 4, 5, 6, 7, 8, 9 };
 
         static void Main(string[] args)
         {
@@ -231,6 +235,11 @@ namespace Device
                     stored[name][name == "GTAPN" ? fields[1].Split(',')[0] : ""] = fields[1];
                     string new_password = fields[1].Split(',')[0];
                     if (name == "GTCFG" && new_password != "") password = new_password;
+                    for (int i = 0; i < shared_name.Length; i++)
+                    {
+                        if (name == "GTQSS") Share(name, i, shared_name[i], shared_field[i]);
+                        if (name == shared_name[i]) Share(name, shared_field[i], "GTQSS", i);
+                    }
                 }
             }
             else
@@ -240,6 +249,19 @@ namespace Device
             }
             answer.Add("OK");
             return answer;
+        }
+
+        /// <summary>
+        /// Copies one stored field of a command into another stored command.
+        /// </summary>
+        static void Share(string from, int from_field, string to, int to_field)
+        {
+            if (!stored.ContainsKey(to)) return;
+            string[] source = stored[from][""].Split(',');
+            string[] target = stored[to][""].Split(',');
+            if (from_field >= source.Length || to_field >= target.Length) return;
+            target[to_field] = source[from_field];
+            stored[to][""] = string.Join(",", target);
         }
 
         static List<string> Password_Error(List<string> answer)
