@@ -171,7 +171,7 @@ namespace BrabeVel.Tests
             using (Tool tool = new Tool())
             {
                 string cfg = Path.Combine(tool.dir, "bad.cfg");
-                File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(Tool.Bin, "GL320M.cfg")).Select(l => l.StartsWith("AT+GTSRI=") ? l.Replace("gl320m,0,", "gl320m,9,") : l));
+                File.WriteAllLines(cfg, File.ReadAllLines(Path.Combine(Tool.Bin, "GL320M.cfg")).Concat(new[] { "AT+GTSRI=gl320m,9,,0,,0,,0,,0,0,,,,FFFF$" }));
                 tool.Start_Device(cfg);
                 tool.Connect();
                 tool.Open_Page("GTSRI");
