@@ -191,10 +191,7 @@ namespace BrabeVel.Tests
                 tool.Connect();
                 tool.Click("TSMI_COMWIZARD_MAINFORM");
                 COMWizard wizard = tool.Form<COMWizard>(w => w.Visible);
-                tool.Try_Connect(wizard);
-                Tool.Wait(() => Tool.Get<Button>(wizard, "BTN_OK_COMWIZARD").Visible);
-                Tool.Ui(() => Tool.Get<Button>(wizard, "BTN_OK_COMWIZARD").PerformClick());
-                Tool.Wait(() => Tool.Get<Panel>(tool.main, "PL_TEXTSENDREAD_MAINFORM").Visible);
+                tool.Connect(wizard);
                 Assert.Equal(40, Tool.Ui(() => Tool.Get<Control>(tool.main, "xPanderPanelList1").Controls.Cast<Control>().Sum(p => p.Controls[0].Controls.Count)));
                 tool.Open_Page("GTBSI");
                 tool.Click("BTN_READ_MAINFORM");

@@ -160,6 +160,14 @@ namespace BrabeVel.Tests
             if (device == null) Start_Device();
             COMWizard wizard = Start();
             Ui(() => Get<TextBox>(wizard, "TB_PASSWORD_COMWIZARD").Text = password);
+            return Connect(wizard);
+        }
+
+        /// <summary>
+        /// Try to Connect, then OK once the wizard offers it; waits for the Welcome page.
+        /// </summary>
+        public COMWizard Connect(COMWizard wizard)
+        {
             Try_Connect(wizard);
             Wait(() => Get<Button>(wizard, "BTN_OK_COMWIZARD").Visible);
             Ui(() => Get<Button>(wizard, "BTN_OK_COMWIZARD").PerformClick());
