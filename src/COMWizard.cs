@@ -94,6 +94,9 @@ namespace BrabeVel
         private void COMWizard_FormClosing(object sender, FormClosingEventArgs e)
         {
             Program.mainform.sp.DataReceived -= sp_DataReceived;
+            // A run still going would keep sending and switching the port's baud rate.
+            resend_timer.Stop();
+            pgb_timer.Stop();
         }
 
         private void pgb_timer_Elapsed(object sender, ElapsedEventArgs e)
@@ -374,15 +377,16 @@ namespace BrabeVel
                 // Every attempt starts again at 115200, whatever rate the last run ended on.
                 Program.mainform.sp.BaudRate = 115200;
                 Program.mainform.sp.Open();
-                // The first command goes out before the buttons are disabled. If Open throws, the
-                // message box is shown and the controls stay as they were.
-                Send_Oper();
+                // If Open throws, the message box is shown and the controls stay as they were.
 
                 BTN_OK_COMWIZARD.Visible = false;
                 BTN_GOTODEFAULT_COMWIZARD.Visible = false;
                 BTN_TRY_COMWIZARD.Enabled = false;
                 PGB_PROCESS_COMWIZARD.Visible = true;
                 pgb_timer.Start();
+                // The first command goes out after the buttons are disabled, so a failed send
+                // enables Try again.
+                Send_Oper();
             }
             catch
             {

@@ -125,7 +125,14 @@ namespace BrabeVel
                 NUD_DURATION_GTAIS.Value = decimal.Parse(resp[10]);
                 NUD_TOGGLETIMES_GTAIS.Value = decimal.Parse(resp[11]);
                 CHECK_SYNCFRI_GTAIS.Checked = resp[12].Equals("1") == true;
-                NUD_FUELDEBOUNCE_GTAIS.Value = decimal.Parse(resp[27]);
+                // Debounce must stay below the count: a debounce at or above the shown count goes
+                // in after the new count, else the change handler would lower it.
+                decimal fuel_debounce = decimal.Parse(resp[27]);
+                if (fuel_debounce >= NUD_FUELCOUNT_GTAIS.Value)
+                {
+                    NUD_FUELCOUNT_GTAIS.Value = decimal.Parse(resp[30]);
+                }
+                NUD_FUELDEBOUNCE_GTAIS.Value = fuel_debounce;
                 NUD_FUELDELAY_GTAIS.Value = decimal.Parse(resp[28]);
                 NUD_FUELALARM_GTAIS.Value = decimal.Parse(resp[29]);
                 NUD_FUELCOUNT_GTAIS.Value = decimal.Parse(resp[30]);

@@ -1105,6 +1105,9 @@ namespace BrabeVel
                 if (!string.IsNullOrEmpty(retarr[23])) {
                     CB_WORKINGMODE.SelectedIndex = int.Parse(retarr[23]);
                 }
+                // A mask whose listed bits match the items changes no item, so no handler has
+                // taken its other bits into the command yet.
+                Command_Context = GetCommandText();
                 return true;
             }
             catch (Exception ex)

@@ -156,13 +156,15 @@ namespace BrabeVel
 
                 // The mask is taken whole before the boxes are set, so bits no checkbox covers are
                 // kept and sent back. Setting Checked below fires CommandTextChanged, which sets
-                // or clears the same bit it was read from.
+                // or clears the same bit it was read from; a box that keeps its state fires
+                // nothing, so the command is rebuilt with the new mask after them.
                 eri_mask = Convert.ToUInt32(rets[20], 16);
                 CHECK_ERI_EXTERNBATT.Checked = ((eri_mask & 0x80) == 0x80);
                 CHECK_ERI_TEM.Checked = ((eri_mask & 0x100) == 0x100);
                 CHECK_ERI_SVCOUNT.Checked = ((eri_mask & 0x800) == 0x800);
                 CHECK_ERI_CSQRSSI.Checked = ((eri_mask & 0x1000) == 0x1000);
                 CHECK_ERI_RAT.Checked = ((eri_mask & 0x2000) == 0x2000); 
+                Command_Context = GetCommandText();
 
                 return true;
             }

@@ -1673,7 +1673,7 @@ namespace BrabeVel
             }
             if (Program.isAutoSaveLog)
             {
-                sbLog.Append(sprecv_string);
+                lock (sbLog) sbLog.Append(sprecv_string);
             }
             sprecv_string = "";
 
@@ -1765,8 +1765,12 @@ namespace BrabeVel
                         System.Diagnostics.Trace.WriteLine("Send:" + DateTime.Now.ToString("HH:mm:ss:fff"));
                         if (!SP_Send(Executing_Command.str_send))
                         {
+                            // A failed write fails the step as a timeout does, so the next call
+                            // moves on instead of sending the same step again.
                             Executing_Command.CurrentState = CurrentState.Error;
+                            Operate_CmdRecv(null);
                             Operate_CmdSend(null);
+                            return;
                         }
                         cmdresend_timer.Start();
                     }
@@ -2036,12 +2040,17 @@ namespace BrabeVel
             try
             {
                 string filename = Application.StartupPath + "\\MT_Log\\" + DateTime.Now.ToString("yyyyMMdd") + ".txt";
-                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(new System.IO.FileStream(filename, System.IO.FileMode.Append)))
+                // The receive thread appends under the same lock, so no line falls between the
+                // write and the Clear.
+                lock (sbLog)
                 {
-                    sw.Write(sbLog.ToString());
-                    sw.Flush();
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(new System.IO.FileStream(filename, System.IO.FileMode.Append)))
+                    {
+                        sw.Write(sbLog.ToString());
+                        sw.Flush();
+                    }
+                    sbLog.Clear();
                 }
-                sbLog.Clear();
             }
             catch (Exception)
             {

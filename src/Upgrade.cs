@@ -183,6 +183,7 @@ namespace BrabeVel
             next_status = true;
             receive_count = 0;
             file_pointer = 0;
+            timer_counter = 0;
             this.baud_switch = false;
             this.upgrade_send();
         }
@@ -192,6 +193,7 @@ namespace BrabeVel
             next_status = true;
             receive_count = 0;
             file_pointer = 0;
+            timer_counter = 0;
             this.baud_switch = false;
         }
 
@@ -435,6 +437,7 @@ namespace BrabeVel
                         if (file_pointer == file_buf.Length)
                         {
                             upgrade_status = Upgrade_Status.APP_SLEEP;
+                            timer_counter = 0;
                         }
                         Update_Pgb(((int)(file_pointer * 100 / file_buf.Length)));
                     }
@@ -600,7 +603,8 @@ namespace BrabeVel
 
 		private void upgrade_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
-            int len = Program.mainform.sp.BytesToRead;
+            // At most a buffer's worth is read at a time; the rest waits for the next event.
+            int len = Math.Min(Program.mainform.sp.BytesToRead, receive_data.Length);
 			// Rather than growing, the buffer restarts at 0 when the new bytes would pass 1024,
 			// discarding what was held.
 			if ((receive_count + len) > 1024)

@@ -44,6 +44,11 @@ namespace BrabeVel.Tests
                 tool.Click("BTN_READ_MAINFORM");
                 Assert.Equal("Succeed to read GTFRI", tool.Message());
                 Assert.Equal(stored, tool.Send_Box());
+
+                // Unplugged: the write fails and so does the command.
+                Tool.Get<System.Diagnostics.Process>(tool, "device").Kill();
+                tool.Click("BTN_READ_MAINFORM");
+                Assert.Equal("Failed to read GTFRI", tool.Message());
             }
         }
 

@@ -45,6 +45,20 @@ namespace BrabeVel.Tests
         }
 
         [Fact]
+        public void Cancelling_the_wizard_during_its_wake_up_stops_its_resends()
+        {
+            using (Tool tool = new Tool())
+            {
+                tool.Start_Device(null, "--mute AT");
+                COMWizard wizard = tool.Start();
+                tool.Try_Connect(wizard);
+                Tool.Ui(() => Tool.Get<Button>(wizard, "BTN_CANCEL_COMWIZARD").PerformClick());
+                System.Threading.Thread.Sleep(3000);
+                Assert.Equal(115200, Tool.Ui(() => tool.main.sp.BaudRate));
+            }
+        }
+
+        [Fact]
         public void A_command_the_device_never_answers_fails_after_its_timeout()
         {
             using (Tool tool = new Tool())

@@ -73,6 +73,18 @@ namespace BrabeVel.Tests
                 Assert.Equal("AT+GTAPN=gl320m,1,46000,cmnet,u,p,,,FFFF$", items[1]);
                 Assert.Equal("AT+GTAPN=gl320m,4,46001,uninet,,,,,FFFF$", items[4]);
                 Assert.Equal("AT+GTAPN=gl320m,0,,,,,,,FFFF$", items[0]);
+
+                // Mask bits that no box shows, and a fuel debounce at or above the count shown,
+                // are taken as the reply gives them.
+                foreach (string[] change in new[] { new[] { "GTFRI", "19", "00000001" }, new[] { "GTAIS", "26", "30", "29", "40" } })
+                {
+                    Tracker_UC.UC page = tool.Pages[change[0]];
+                    string[] fields = Tool.Ui(() => page.Command_Context).Split(',');
+                    for (int i = 1; i < change.Length; i += 2) fields[int.Parse(change[i])] = change[i + 1];
+                    string text = string.Join(",", fields);
+                    Assert.True(Tool.Ui(() => page.ParseCmd("+" + change[0] + ":GL320M," + text.Substring(9) + "\r\n\r\nOK\r\n")));
+                    Assert.Equal(text, Tool.Ui(() => page.Command_Context));
+                }
             }
         }
 
