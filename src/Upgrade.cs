@@ -379,13 +379,13 @@ namespace BrabeVel
                         int num = 0;
                         for (int i = 0; i < receive_count; i++)
                         {
-                            if ((receive_data[i] == 0x33) && (receive_data[i + 1] == 0x33) && (receive_data[i + 2] == 0x33))
+                            if ((receive_data[i] == ACK) && (receive_data[i + 1] == ACK) && (receive_data[i + 2] == ACK))
                             {
                                 if ((i + 100) <= receive_count)
                                 {
                                     for (int j = i; j < i + 100; j++)
                                     {
-                                        if (receive_data[j] == 0x33)
+                                        if (receive_data[j] == ACK)
                                         {
                                             num++;
                                         }
@@ -393,13 +393,13 @@ namespace BrabeVel
                                     break;
                                 }
                             }
-                            if ((receive_data[i] == 0x34) && (receive_data[i + 1] == 0x34) && (receive_data[i + 2] == 0x34))
+                            if ((receive_data[i] == ACK_HIBAUD) && (receive_data[i + 1] == ACK_HIBAUD) && (receive_data[i + 2] == ACK_HIBAUD))
                             {
                                 if ((i + 100) <= receive_count)
                                 {
                                     for (int j = i; j < i + 100; j++)
                                     {
-                                        if (receive_data[j] == 0x34)
+                                        if (receive_data[j] == ACK_HIBAUD)
                                         {
                                             num++;
                                         }
@@ -419,7 +419,7 @@ namespace BrabeVel
                 case Upgrade_Status.WAIT_READY:
                     // Only the first buffered byte decides. 0x33 starts sending packets, and
                     // anything else fails.
-                    if (receive_data[0] == 0x33)
+                    if (receive_data[0] == ACK)
                     {
                         upgrade_status = Upgrade_Status.SEND_PACKET;
                     }
@@ -432,14 +432,14 @@ namespace BrabeVel
                 case Upgrade_Status.SEND_PACKET:
                     // Every 0x33 ack releases the next packet through next_status at the end of
                     // this case. Progress is file_pointer*100/length, so 5160 of 51600 shows 10.
-                    if (receive_data[0] == 0x33)
+                    if (receive_data[0] == ACK)
                     {
                         if (file_pointer == file_buf.Length)
                         {
                             upgrade_status = Upgrade_Status.APP_SLEEP;
                             timer_counter = 0;
                         }
-                        Update_Pgb(((int)(file_pointer * 100 / file_buf.Length)));
+                        Update_Pgb(file_pointer * 100 / file_buf.Length);
                     }
                     else
 					{
@@ -607,7 +607,7 @@ namespace BrabeVel
             int len = Math.Min(Program.mainform.sp.BytesToRead, receive_data.Length);
 			// Rather than growing, the buffer restarts at 0 when the new bytes would pass 1024,
 			// discarding what was held.
-			if ((receive_count + len) > 1024)
+			if ((receive_count + len) > receive_data.Length)
 			{
 				receive_count = 0;
 			}
