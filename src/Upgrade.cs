@@ -19,7 +19,7 @@ namespace BrabeVel
         private System.Timers.Timer resend_timer = null;
 		private byte[] file_buf = null;
 		private byte[] send_data = null;
-        private byte[] send_data1 = null;
+        private byte[] send_data_alternate = null;
 
         private int receive_count;
         private Upgrade_Status upgrade_status;
@@ -84,8 +84,8 @@ namespace BrabeVel
                             }
                         }                        
                         byte[] headerbytes = file_buf_local.Skip(0).Take(FileIndex).ToArray();
-                        string ss = Encoding.ASCII.GetString(headerbytes);
-                        Dictionary<string, Object> dic = jsonToDic(ss);
+                        string header = Encoding.ASCII.GetString(headerbytes);
+                        Dictionary<string, Object> dic = jsonToDic(header);
                         string filename = string.Empty;
                         
                         // Pairing depends on each FileName key being enumerated before its
@@ -163,10 +163,10 @@ namespace BrabeVel
             }
             // This block of 100 0x5A bytes alternates with the 0x55 handshake block on each timer
             // tick.
-            send_data1 = new byte[100];
+            send_data_alternate = new byte[100];
             for (int i = 0; i < 100; i++)
             {
-                send_data1[i] = 0x5A;
+                send_data_alternate[i] = 0x5A;
             }
             error_type = 0;
             PGB_UPGRADE.Value = 0;
@@ -188,7 +188,7 @@ namespace BrabeVel
             this.upgrade_send();
         }
         
-        private void initi()
+        private void reset_transfer()
         {
             next_status = true;
             receive_count = 0;
@@ -456,7 +456,7 @@ namespace BrabeVel
 							file_buf = dicFilenameBytes.Values.ToList()[tryFileIndex];
                             upgrade_status = Upgrade_Status.HAND_SHAKE;
                             next_status = true;
-                            this.initi();
+                            this.reset_transfer();
 						}
                     }
                     next_status = true;
@@ -497,7 +497,7 @@ namespace BrabeVel
 					upgrade_status = Upgrade_Status.HAND_SHAKE;															
 					file_buf = dicFilenameBytes.Values.ToList()[0];
 					next_status = true;
-					this.initi();
+					this.reset_transfer();
 					upgrade_send();
 				}
 				else
@@ -534,7 +534,7 @@ namespace BrabeVel
 						}
 						else
 						{
-							sp_write(send_data1);
+							sp_write(send_data_alternate);
 						}
 					}
 					break;
@@ -557,7 +557,7 @@ namespace BrabeVel
 					file_buf = dicFilenameBytes.Values.ToList()[tryFileIndex];
 					upgrade_status = Upgrade_Status.HAND_SHAKE;
 					next_status = true;
-					this.initi();
+					this.reset_transfer();
 					upgrade_send();
 				}
 				break;
@@ -580,7 +580,7 @@ namespace BrabeVel
 						file_buf = dicFilenameBytes.Values.ToList()[tryFileIndex];
 						upgrade_status = Upgrade_Status.HAND_SHAKE;
 						next_status = true;
-						this.initi();						
+						this.reset_transfer();						
 						upgrade_send();
 					}
                 }
