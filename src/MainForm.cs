@@ -1739,8 +1739,7 @@ namespace BrabeVel
                                 cmdresend_timer.Interval = 1000;
                                 break;
                             case CommandStep.ExecutingCMD:
-                                DateTime d = DateTime.Now;
-                                System.Diagnostics.Trace.WriteLine(d.ToString("HH:mm:ss:fff"));
+                                System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff"));
                                 Executing_Command.str_send = Executing_Command.ExecContexts[Executing_Command.exec_index];
                                 cmdresend_timer.Interval = Executing_Command.Timeout;
                                 // The first command's status is already shown by the Wakeup step,
@@ -1867,8 +1866,7 @@ namespace BrabeVel
                         break;
                     case CommandStep.ReadIMEI:
                         Program.device_imei = this.Get_IMEI(Executing_Command.str_receive);
-                        DateTime d = DateTime.Now;
-                        System.Diagnostics.Trace.WriteLine(d.ToString("HH:mm:ss:fff"));
+                        System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff"));
                         Update_DevInfo(Program.protocol_version, Program.firmware_version, Program.device_imei);
                         System.Diagnostics.Trace.WriteLine(DateTime.Now.ToString("HH:mm:ss:fff"));
                         Executing_Command.Step = CommandStep.ExecutingCMD;
