@@ -57,14 +57,14 @@ namespace BrabeVel
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.CheckBox CHECK_EXPIRY_GTCFG;
         private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.CheckBox CHECK_2_GTECF;
-        private System.Windows.Forms.CheckBox CHECK_1_GTECF;
-        private System.Windows.Forms.ComboBox CB_GSMREPORT_GTECF;
+        private System.Windows.Forms.CheckBox CHECK_GTFRI_GTCFG;
+        private System.Windows.Forms.CheckBox CHECK_GTRTL_GTCFG;
+        private System.Windows.Forms.ComboBox CB_GSMREPORT_GTCFG;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.Label label22;
-        private AdvanceNumericUpDown NUD_BATTERY_GTECF;
-        public System.Windows.Forms.ComboBox CB_WORKINGMODE;
+        private AdvanceNumericUpDown NUD_BATTERY_GTCFG;
+        public System.Windows.Forms.ComboBox CB_WALKINGMODE_GTCFG;
         private System.Windows.Forms.Label label23;
 
         //report_mask属性
@@ -90,15 +90,15 @@ namespace BrabeVel
             this.label15 = new System.Windows.Forms.Label();
             this.collapsableGroup5 = new CollapsableGroup();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.CHECK_2_GTECF = new System.Windows.Forms.CheckBox();
-            this.CHECK_1_GTECF = new System.Windows.Forms.CheckBox();
-            this.CB_GSMREPORT_GTECF = new System.Windows.Forms.ComboBox();
+            this.CHECK_GTFRI_GTCFG = new System.Windows.Forms.CheckBox();
+            this.CHECK_GTRTL_GTCFG = new System.Windows.Forms.CheckBox();
+            this.CB_GSMREPORT_GTCFG = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.label21 = new System.Windows.Forms.Label();
             this.label22 = new System.Windows.Forms.Label();
-            this.NUD_BATTERY_GTECF = new AdvanceNumericUpDown();
+            this.NUD_BATTERY_GTCFG = new AdvanceNumericUpDown();
             this.CB_EPBMODE_GTCFG = new System.Windows.Forms.ComboBox();
-            this.CB_WORKINGMODE = new System.Windows.Forms.ComboBox();
+            this.CB_WALKINGMODE_GTCFG = new System.Windows.Forms.ComboBox();
             this.label23 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.CHECK_BATTERYSWITCH_GTCFG = new System.Windows.Forms.CheckBox();
@@ -143,7 +143,7 @@ namespace BrabeVel
             this.panel1.SuspendLayout();
             this.collapsableGroup5.SuspendLayout();
             this.panel3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.NUD_BATTERY_GTECF)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NUD_BATTERY_GTCFG)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_INFOREPORTINTERVAL_GTCFG)).BeginInit();
             this.collapsableGroup4.SuspendLayout();
             this.panel2.SuspendLayout();
@@ -190,13 +190,13 @@ namespace BrabeVel
             this.collapsableGroup5.Caption = "Other Function Settings";
             this.collapsableGroup5.CaptionBarBackColor = System.Drawing.SystemColors.ControlDarkDark;
             this.collapsableGroup5.Controls.Add(this.panel3);
-            this.collapsableGroup5.Controls.Add(this.CB_GSMREPORT_GTECF);
+            this.collapsableGroup5.Controls.Add(this.CB_GSMREPORT_GTCFG);
             this.collapsableGroup5.Controls.Add(this.label5);
             this.collapsableGroup5.Controls.Add(this.label21);
             this.collapsableGroup5.Controls.Add(this.label22);
-            this.collapsableGroup5.Controls.Add(this.NUD_BATTERY_GTECF);
+            this.collapsableGroup5.Controls.Add(this.NUD_BATTERY_GTCFG);
             this.collapsableGroup5.Controls.Add(this.CB_EPBMODE_GTCFG);
-            this.collapsableGroup5.Controls.Add(this.CB_WORKINGMODE);
+            this.collapsableGroup5.Controls.Add(this.CB_WALKINGMODE_GTCFG);
             this.collapsableGroup5.Controls.Add(this.label23);
             this.collapsableGroup5.Controls.Add(this.label6);
             this.collapsableGroup5.Controls.Add(this.CHECK_BATTERYSWITCH_GTCFG);
@@ -215,46 +215,46 @@ namespace BrabeVel
             // 
             this.panel3.BackColor = System.Drawing.Color.White;
             this.panel3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel3.Controls.Add(this.CHECK_2_GTECF);
-            this.panel3.Controls.Add(this.CHECK_1_GTECF);
+            this.panel3.Controls.Add(this.CHECK_GTFRI_GTCFG);
+            this.panel3.Controls.Add(this.CHECK_GTRTL_GTCFG);
             this.panel3.Location = new System.Drawing.Point(132, 150);
             this.panel3.Name = "panel3";
             this.panel3.Size = new System.Drawing.Size(200, 51);
             this.panel3.TabIndex = 94;
             // 
-            // CHECK_2_GTECF
+            // CHECK_GTFRI_GTCFG
             // 
-            this.CHECK_2_GTECF.AutoSize = true;
-            this.CHECK_2_GTECF.Location = new System.Drawing.Point(5, 28);
-            this.CHECK_2_GTECF.Name = "CHECK_2_GTECF";
-            this.CHECK_2_GTECF.Size = new System.Drawing.Size(150, 18);
-            this.CHECK_2_GTECF.TabIndex = 1;
-            this.CHECK_2_GTECF.Text = "+RESP:GTFRI/GTERI";
-            this.CHECK_2_GTECF.UseVisualStyleBackColor = true;
+            this.CHECK_GTFRI_GTCFG.AutoSize = true;
+            this.CHECK_GTFRI_GTCFG.Location = new System.Drawing.Point(5, 28);
+            this.CHECK_GTFRI_GTCFG.Name = "CHECK_GTFRI_GTCFG";
+            this.CHECK_GTFRI_GTCFG.Size = new System.Drawing.Size(150, 18);
+            this.CHECK_GTFRI_GTCFG.TabIndex = 1;
+            this.CHECK_GTFRI_GTCFG.Text = "+RESP:GTFRI/GTERI";
+            this.CHECK_GTFRI_GTCFG.UseVisualStyleBackColor = true;
             // 
-            // CHECK_1_GTECF
+            // CHECK_GTRTL_GTCFG
             // 
-            this.CHECK_1_GTECF.AutoSize = true;
-            this.CHECK_1_GTECF.Location = new System.Drawing.Point(5, 4);
-            this.CHECK_1_GTECF.Name = "CHECK_1_GTECF";
-            this.CHECK_1_GTECF.Size = new System.Drawing.Size(110, 18);
-            this.CHECK_1_GTECF.TabIndex = 0;
-            this.CHECK_1_GTECF.Text = "+RESP:GTRTL";
-            this.CHECK_1_GTECF.UseVisualStyleBackColor = true;
+            this.CHECK_GTRTL_GTCFG.AutoSize = true;
+            this.CHECK_GTRTL_GTCFG.Location = new System.Drawing.Point(5, 4);
+            this.CHECK_GTRTL_GTCFG.Name = "CHECK_GTRTL_GTCFG";
+            this.CHECK_GTRTL_GTCFG.Size = new System.Drawing.Size(110, 18);
+            this.CHECK_GTRTL_GTCFG.TabIndex = 0;
+            this.CHECK_GTRTL_GTCFG.Text = "+RESP:GTRTL";
+            this.CHECK_GTRTL_GTCFG.UseVisualStyleBackColor = true;
             // 
-            // CB_GSMREPORT_GTECF
+            // CB_GSMREPORT_GTCFG
             // 
-            this.CB_GSMREPORT_GTECF.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.CB_GSMREPORT_GTECF.FormattingEnabled = true;
-            this.CB_GSMREPORT_GTECF.Items.AddRange(new object[] {
+            this.CB_GSMREPORT_GTCFG.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CB_GSMREPORT_GTCFG.FormattingEnabled = true;
+            this.CB_GSMREPORT_GTCFG.Items.AddRange(new object[] {
             "0: Do not allow the cell information report",
             "1: Allow the cell information report after failing to get GPS position if cell information is available",
             "2: Report the message +RESP:GTGSM after each successful GPS fix if cell information is available",
             "3: Report the message +RESP:GTGSM regardless of getting GPS position is successful or not if cell information is available"});
-            this.CB_GSMREPORT_GTECF.Location = new System.Drawing.Point(132, 120);
-            this.CB_GSMREPORT_GTECF.Name = "CB_GSMREPORT_GTECF";
-            this.CB_GSMREPORT_GTECF.Size = new System.Drawing.Size(867, 22);
-            this.CB_GSMREPORT_GTECF.TabIndex = 93;
+            this.CB_GSMREPORT_GTCFG.Location = new System.Drawing.Point(132, 120);
+            this.CB_GSMREPORT_GTCFG.Name = "CB_GSMREPORT_GTCFG";
+            this.CB_GSMREPORT_GTCFG.Size = new System.Drawing.Size(867, 22);
+            this.CB_GSMREPORT_GTCFG.TabIndex = 93;
             // 
             // label5
             // 
@@ -283,18 +283,18 @@ namespace BrabeVel
             this.label22.TabIndex = 90;
             this.label22.Text = "Battery Low Percentage:";
             // 
-            // NUD_BATTERY_GTECF
+            // NUD_BATTERY_GTCFG
             // 
-            this.NUD_BATTERY_GTECF.Location = new System.Drawing.Point(201, 212);
-            this.NUD_BATTERY_GTECF.Maximum = new decimal(new int[] {
+            this.NUD_BATTERY_GTCFG.Location = new System.Drawing.Point(201, 212);
+            this.NUD_BATTERY_GTCFG.Maximum = new decimal(new int[] {
             30,
             0,
             0,
             0});
-            this.NUD_BATTERY_GTECF.Name = "NUD_BATTERY_GTECF";
-            this.NUD_BATTERY_GTECF.Size = new System.Drawing.Size(120, 22);
-            this.NUD_BATTERY_GTECF.TabIndex = 89;
-            this.NUD_BATTERY_GTECF.Value = new decimal(new int[] {
+            this.NUD_BATTERY_GTCFG.Name = "NUD_BATTERY_GTCFG";
+            this.NUD_BATTERY_GTCFG.Size = new System.Drawing.Size(120, 22);
+            this.NUD_BATTERY_GTCFG.TabIndex = 89;
+            this.NUD_BATTERY_GTCFG.Value = new decimal(new int[] {
             10,
             0,
             0,
@@ -312,17 +312,17 @@ namespace BrabeVel
             this.CB_EPBMODE_GTCFG.Size = new System.Drawing.Size(470, 22);
             this.CB_EPBMODE_GTCFG.TabIndex = 88;
             // 
-            // CB_WORKINGMODE
+            // CB_WALKINGMODE_GTCFG
             // 
-            this.CB_WORKINGMODE.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.CB_WORKINGMODE.FormattingEnabled = true;
-            this.CB_WORKINGMODE.Items.AddRange(new object[] {
+            this.CB_WALKINGMODE_GTCFG.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CB_WALKINGMODE_GTCFG.FormattingEnabled = true;
+            this.CB_WALKINGMODE_GTCFG.Items.AddRange(new object[] {
             "0: Disable the walking mode",
             "1: Enable the walking mode"});
-            this.CB_WORKINGMODE.Location = new System.Drawing.Point(134, 251);
-            this.CB_WORKINGMODE.Name = "CB_WORKINGMODE";
-            this.CB_WORKINGMODE.Size = new System.Drawing.Size(470, 22);
-            this.CB_WORKINGMODE.TabIndex = 88;
+            this.CB_WALKINGMODE_GTCFG.Location = new System.Drawing.Point(134, 251);
+            this.CB_WALKINGMODE_GTCFG.Name = "CB_WALKINGMODE_GTCFG";
+            this.CB_WALKINGMODE_GTCFG.Size = new System.Drawing.Size(470, 22);
+            this.CB_WALKINGMODE_GTCFG.TabIndex = 88;
             // 
             // label23
             // 
@@ -828,7 +828,7 @@ namespace BrabeVel
             this.collapsableGroup5.PerformLayout();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.NUD_BATTERY_GTECF)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NUD_BATTERY_GTCFG)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_INFOREPORTINTERVAL_GTCFG)).EndInit();
             this.collapsableGroup4.ResumeLayout(false);
             this.collapsableGroup4.PerformLayout();
@@ -870,18 +870,18 @@ namespace BrabeVel
             CB_EPBMODE_GTCFG.SelectedIndexChanged += CommandTextChanged;
             CB_GPSONNEED_GTCFG.SelectedIndexChanged += CommandTextChanged;
             CB_LEDON_GTCFG.SelectedIndexChanged += CommandTextChanged;
-            CB_WORKINGMODE.SelectedIndexChanged += CommandTextChanged;
-            CHECK_1_GTECF.CheckedChanged += CommandTextChanged;
-            CHECK_2_GTECF.CheckedChanged += CommandTextChanged;
-            CB_GSMREPORT_GTECF.SelectedIndexChanged += CommandTextChanged;
-            NUD_BATTERY_GTECF.ValueChanged += CommandTextChanged;
+            CB_WALKINGMODE_GTCFG.SelectedIndexChanged += CommandTextChanged;
+            CHECK_GTRTL_GTCFG.CheckedChanged += CommandTextChanged;
+            CHECK_GTFRI_GTCFG.CheckedChanged += CommandTextChanged;
+            CB_GSMREPORT_GTCFG.SelectedIndexChanged += CommandTextChanged;
+            NUD_BATTERY_GTCFG.ValueChanged += CommandTextChanged;
 
 
 
 
             //初始控件值
-            CB_WORKINGMODE.SelectedIndex = 0;
-            CB_GSMREPORT_GTECF.SelectedIndex = 0;
+            CB_WALKINGMODE_GTCFG.SelectedIndex = 0;
+            CB_GSMREPORT_GTCFG.SelectedIndex = 0;
             CB_AGPSMODE_GTCFG.SelectedIndex = 0;
             CB_EPBMODE_GTCFG.SelectedIndex = 0;
             CB_GPSONNEED_GTCFG.SelectedIndex = 0;
@@ -974,17 +974,17 @@ namespace BrabeVel
                 }
             }
 
-            else if (sender.Equals(CB_GSMREPORT_GTECF)) 
+            else if (sender.Equals(CB_GSMREPORT_GTCFG)) 
             {
                 // Bits 14 and 15 hold the GSM report mode (0 to 3), and they are cleared before
                 // the new index is written. For example, index 2 with bits 0 and 2 set gives
                 // 0x8005, which is sent as "8005".
                 gsm_report &= 0x3FFF;
-                gsm_report |= (UInt16)(CB_GSMREPORT_GTECF.SelectedIndex << 14);
+                gsm_report |= (UInt16)(CB_GSMREPORT_GTCFG.SelectedIndex << 14);
             }
-            else if (sender.Equals(CHECK_1_GTECF)) 
+            else if (sender.Equals(CHECK_GTRTL_GTCFG)) 
             {
-                if (CHECK_1_GTECF.Checked)
+                if (CHECK_GTRTL_GTCFG.Checked)
                 {
                     gsm_report |= (1 << 0);
                 }
@@ -995,9 +995,9 @@ namespace BrabeVel
                 }
             }
 
-            else if (sender.Equals(CHECK_2_GTECF)) 
+            else if (sender.Equals(CHECK_GTFRI_GTCFG)) 
             {
-                if (CHECK_2_GTECF.Checked)
+                if (CHECK_GTFRI_GTCFG.Checked)
                 {
                     gsm_report |= (1 << 2);
                 }
@@ -1019,7 +1019,7 @@ namespace BrabeVel
             // is empty ahead of the FFFF$ tail. The masks go out as four uppercase hex digits;
             // with every report item checked this gives "003F". The odometer value uses the
             // invariant culture so its decimal separator is always '.'.
-            return string.Format("AT+GTCFG={0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},{23},FFFF$", Program.password, TB_NEWPASSWORD_GTCFG.Text, TB_DEVICENAME_GTCFG.Text, CHECK_ODOENABLE_GTCFG.Checked ? 1 : 0, NUD_ODOINIMILEAGE_GTCFG.Value.ToString(CultureInfo.InvariantCulture), CB_GPSONNEED_GTCFG.SelectedIndex, NUD_GPSFIXDELAY_GTCFG.Value, report_mask.ToString("X4"), "", "", event_mask.ToString("X4"), CB_EPBMODE_GTCFG.SelectedIndex, CB_LEDON_GTCFG.SelectedIndex, CHECK_INFOREPORT_GTCFG.Checked ? 1 : 0, NUD_INFOREPORTINTERVAL_GTCFG.Value, CHECK_LOCATIONMASK_GTCFG.Checked ? 2 : 0, CHECK_EXPIRY_GTCFG.Checked ? 1 : 0, TB_EXPIRY_GTCFG.Text, CB_AGPSMODE_GTCFG.SelectedIndex, gsm_report.ToString("X4"), CHECK_BATTERYSWITCH_GTCFG.Checked ? 1 : 0, NUD_BATTERY_GTECF.Value, CB_WORKINGMODE.SelectedIndex, "");
+            return string.Format("AT+GTCFG={0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15},{16},{17},{18},{19},{20},{21},{22},{23},FFFF$", Program.password, TB_NEWPASSWORD_GTCFG.Text, TB_DEVICENAME_GTCFG.Text, CHECK_ODOENABLE_GTCFG.Checked ? 1 : 0, NUD_ODOINIMILEAGE_GTCFG.Value.ToString(CultureInfo.InvariantCulture), CB_GPSONNEED_GTCFG.SelectedIndex, NUD_GPSFIXDELAY_GTCFG.Value, report_mask.ToString("X4"), "", "", event_mask.ToString("X4"), CB_EPBMODE_GTCFG.SelectedIndex, CB_LEDON_GTCFG.SelectedIndex, CHECK_INFOREPORT_GTCFG.Checked ? 1 : 0, NUD_INFOREPORTINTERVAL_GTCFG.Value, CHECK_LOCATIONMASK_GTCFG.Checked ? 2 : 0, CHECK_EXPIRY_GTCFG.Checked ? 1 : 0, TB_EXPIRY_GTCFG.Text, CB_AGPSMODE_GTCFG.SelectedIndex, gsm_report.ToString("X4"), CHECK_BATTERYSWITCH_GTCFG.Checked ? 1 : 0, NUD_BATTERY_GTCFG.Value, CB_WALKINGMODE_GTCFG.SelectedIndex, "");
         }
 
         /// <summary>
@@ -1096,14 +1096,14 @@ namespace BrabeVel
                 // gsm_report is assigned before its controls change. Their handlers rebuild the
                 // same bits from this value, so the parsed value is left unchanged.
                 gsm_report = Convert.ToUInt16(retarr[20], 16);
-                CB_GSMREPORT_GTECF.SelectedIndex = gsm_report >> 14;
-                CHECK_1_GTECF.Checked = ((gsm_report & (1 << 0)) == (1 << 0));
-                CHECK_2_GTECF.Checked = ((gsm_report & (1 << 2)) == (1 << 2));
+                CB_GSMREPORT_GTCFG.SelectedIndex = gsm_report >> 14;
+                CHECK_GTRTL_GTCFG.Checked = ((gsm_report & (1 << 0)) == (1 << 0));
+                CHECK_GTFRI_GTCFG.Checked = ((gsm_report & (1 << 2)) == (1 << 2));
                 CHECK_BATTERYSWITCH_GTCFG.Checked = retarr[21].Equals("1");
-                NUD_BATTERY_GTECF.Value = decimal.Parse(retarr[22]);
+                NUD_BATTERY_GTCFG.Value = decimal.Parse(retarr[22]);
                 // An empty walking-mode field leaves the current selection as it is.
                 if (!string.IsNullOrEmpty(retarr[23])) {
-                    CB_WORKINGMODE.SelectedIndex = int.Parse(retarr[23]);
+                    CB_WALKINGMODE_GTCFG.SelectedIndex = int.Parse(retarr[23]);
                 }
                 // A mask whose listed bits match the items changes no item, so no handler has
                 // taken its other bits into the command yet.
