@@ -57,7 +57,7 @@ namespace BrabeVel
             this.NUD_MILEAGE_GTFRI = new AdvanceNumericUpDown();
             this.label12 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.NUD_DISTANCE__GTFRI = new AdvanceNumericUpDown();
+            this.NUD_DISTANCE_GTFRI = new AdvanceNumericUpDown();
             this.label10 = new System.Windows.Forms.Label();
             this.collapsableGroup1 = new CollapsableGroup();
             this.panel75 = new System.Windows.Forms.Panel();
@@ -92,7 +92,7 @@ namespace BrabeVel
             ((System.ComponentModel.ISupportInitialize)(this.NUD_CORNERREPORT_GTFRI)).BeginInit();
             this.collapsableGroup3.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_MILEAGE_GTFRI)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NUD_DISTANCE__GTFRI)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NUD_DISTANCE_GTFRI)).BeginInit();
             this.collapsableGroup1.SuspendLayout();
             this.panel75.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox34)).BeginInit();
@@ -404,7 +404,7 @@ namespace BrabeVel
             this.collapsableGroup3.Controls.Add(this.NUD_MILEAGE_GTFRI);
             this.collapsableGroup3.Controls.Add(this.label12);
             this.collapsableGroup3.Controls.Add(this.label11);
-            this.collapsableGroup3.Controls.Add(this.NUD_DISTANCE__GTFRI);
+            this.collapsableGroup3.Controls.Add(this.NUD_DISTANCE_GTFRI);
             this.collapsableGroup3.Controls.Add(this.label10);
             this.collapsableGroup3.Dock = System.Windows.Forms.DockStyle.Top;
             this.collapsableGroup3.ExpandToSize = new System.Drawing.Size(0, 0);
@@ -462,23 +462,23 @@ namespace BrabeVel
             this.label11.TabIndex = 8;
             this.label11.Text = "meters";
             // 
-            // NUD_DISTANCE__GTFRI
+            // NUD_DISTANCE_GTFRI
             // 
-            this.NUD_DISTANCE__GTFRI.Location = new System.Drawing.Point(121, 34);
-            this.NUD_DISTANCE__GTFRI.Maximum = new decimal(new int[] {
+            this.NUD_DISTANCE_GTFRI.Location = new System.Drawing.Point(121, 34);
+            this.NUD_DISTANCE_GTFRI.Maximum = new decimal(new int[] {
             65535,
             0,
             0,
             0});
-            this.NUD_DISTANCE__GTFRI.Minimum = new decimal(new int[] {
+            this.NUD_DISTANCE_GTFRI.Minimum = new decimal(new int[] {
             5,
             0,
             0,
             0});
-            this.NUD_DISTANCE__GTFRI.Name = "NUD_DISTANCE__GTFRI";
-            this.NUD_DISTANCE__GTFRI.Size = new System.Drawing.Size(120, 22);
-            this.NUD_DISTANCE__GTFRI.TabIndex = 7;
-            this.NUD_DISTANCE__GTFRI.Value = new decimal(new int[] {
+            this.NUD_DISTANCE_GTFRI.Name = "NUD_DISTANCE_GTFRI";
+            this.NUD_DISTANCE_GTFRI.Size = new System.Drawing.Size(120, 22);
+            this.NUD_DISTANCE_GTFRI.TabIndex = 7;
+            this.NUD_DISTANCE_GTFRI.Value = new decimal(new int[] {
             1000,
             0,
             0,
@@ -815,7 +815,7 @@ namespace BrabeVel
             this.collapsableGroup3.ResumeLayout(false);
             this.collapsableGroup3.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_MILEAGE_GTFRI)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.NUD_DISTANCE__GTFRI)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.NUD_DISTANCE_GTFRI)).EndInit();
             this.collapsableGroup1.ResumeLayout(false);
             this.collapsableGroup1.PerformLayout();
             this.panel75.ResumeLayout(false);
@@ -845,7 +845,7 @@ namespace BrabeVel
         public AdvanceNumericUpDown NUD_MILEAGE_GTFRI;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label label11;
-        public AdvanceNumericUpDown NUD_DISTANCE__GTFRI;
+        public AdvanceNumericUpDown NUD_DISTANCE_GTFRI;
         private System.Windows.Forms.Label label10;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label label17;

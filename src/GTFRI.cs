@@ -23,7 +23,7 @@ namespace BrabeVel
             this.CB_MODE_GTFRI.SelectedIndexChanged += new EventHandler(CommandTextChanged);
             this.CB_MOVEMENTMODE_GTFRI.SelectedIndexChanged += new EventHandler(CommandTextChanged);
             this.NUD_CORNERREPORT_GTFRI.ValueChanged += new EventHandler(CommandTextChanged);
-            this.NUD_DISTANCE__GTFRI.ValueChanged += new EventHandler(CommandTextChanged);
+            this.NUD_DISTANCE_GTFRI.ValueChanged += new EventHandler(CommandTextChanged);
             this.NUD_CHECKINTERVAL_GTFRI.ValueChanged += new EventHandler(CommandTextChanged);
             this.NUD_MILEAGE_GTFRI.ValueChanged += new EventHandler(CommandTextChanged);
             this.NUD_SENDINTERVAL_GTFRI.ValueChanged += new EventHandler(CommandTextChanged);
@@ -118,7 +118,7 @@ namespace BrabeVel
                 , NUD_IGNCHECKINTERVAL_GTFRI.Value                                              // Ignition Check Interval
                 , NUD_IGNSENDINTERVAL_GTFRI.Value                                               // Ignition Send Interval
                 , ""
-                , NUD_DISTANCE__GTFRI.Value                                                     // Distance
+                , NUD_DISTANCE_GTFRI.Value                                                     // Distance
                 , NUD_MILEAGE_GTFRI.Value                                                       // Mileage
                 , CB_MOVEMENTMODE_GTFRI.SelectedIndex                                           // Movement Mode
                 , NUD_MOVEMENTSPEED_GTFRI.Value                                                 // Movement Speed
@@ -146,7 +146,7 @@ namespace BrabeVel
                 NUD_SENDINTERVAL_GTFRI.Value = decimal.Parse(rets[9]);
                 NUD_IGNCHECKINTERVAL_GTFRI.Value = decimal.Parse(rets[10]);
                 NUD_IGNSENDINTERVAL_GTFRI.Value = decimal.Parse(rets[11]);
-                NUD_DISTANCE__GTFRI.Value = decimal.Parse(rets[13]);
+                NUD_DISTANCE_GTFRI.Value = decimal.Parse(rets[13]);
                 NUD_MILEAGE_GTFRI.Value = decimal.Parse(rets[14]);
                 CB_MOVEMENTMODE_GTFRI.SelectedIndex = int.Parse(rets[15]);
                 NUD_MOVEMENTSPEED_GTFRI.Value = decimal.Parse(rets[16]);
