@@ -8,7 +8,7 @@ using Xunit;
 namespace BrabeVel.Tests
 {
     /// <summary>
-    /// The jobs that talk to the device stand-in.
+    /// Connect, the commands, the export and the upgrade, against the device stand-in.
     /// </summary>
     public class DeviceTests
     {

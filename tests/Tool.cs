@@ -153,7 +153,7 @@ namespace BrabeVel.Tests
         }
 
         /// <summary>
-        /// Connects with the wizard (job 1) and waits for the Welcome page.
+        /// Connects with the wizard and waits for the Welcome page.
         /// </summary>
         public COMWizard Connect(string password = "gl320m")
         {

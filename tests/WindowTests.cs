@@ -7,9 +7,9 @@ using Xunit;
 namespace BrabeVel.Tests
 {
     /// <summary>
-    /// The tool bar, the views and the error paths that the jobs rest on.
+    /// The wizard, the tool bar and menus, the views, and the error paths of a command.
     /// </summary>
-    public class JobTests
+    public class WindowTests
     {
         static string Log(Tool tool)
         {
