@@ -180,11 +180,7 @@ namespace BrabeVel
             tryFileIndex = 0;
             upgrade_status = Upgrade_Status.APP_WAKEUP;
             
-            next_status = true;
-            receive_count = 0;
-            file_pointer = 0;
-            timer_counter = 0;
-            this.baud_switch = false;
+            this.reset_transfer();
             this.upgrade_send();
         }
         
