@@ -118,7 +118,7 @@ namespace BrabeVel
                 , NUD_IGNCHECKINTERVAL_GTFRI.Value                                              // Ignition Check Interval
                 , NUD_IGNSENDINTERVAL_GTFRI.Value                                               // Ignition Send Interval
                 , ""
-                , NUD_DISTANCE_GTFRI.Value                                                     // Distance
+                , NUD_DISTANCE_GTFRI.Value                                                      // Distance
                 , NUD_MILEAGE_GTFRI.Value                                                       // Mileage
                 , CB_MOVEMENTMODE_GTFRI.SelectedIndex                                           // Movement Mode
                 , NUD_MOVEMENTSPEED_GTFRI.Value                                                 // Movement Speed
